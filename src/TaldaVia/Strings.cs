@@ -67,6 +67,7 @@ namespace TaldaVia
 
         public void ChangeLanguage(Languages lang) {
             Deflang = lang;
+            CalcFileName();
             ReloadStrings();
         }
 
