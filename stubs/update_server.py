@@ -60,7 +60,7 @@ class Handler(BaseHTTPRequestHandler):
                 % escape(check_updates(args['Code'], args['Version'])))
         else:
             status, body = 500, ('<soap:Fault><faultcode>soap:Client</faultcode>'
-                                 '<faultstring>%s is not served here</faultstring></soap:Fault>' % escape(method))
+                                 '<faultstring>%s is not served here</faultstring><detail/></soap:Fault>' % escape(method))
         self.answer(status, (ENVELOPE % body).encode('utf-8'), 'text/xml; charset=utf-8')
 
     def do_GET(self):
