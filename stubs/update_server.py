@@ -5,8 +5,8 @@ Usage: update_server.py PORT FOLDER   (listens on 127.0.0.1:PORT)
 POST /webshelper/service.php  SOAP 1.1 RPC/encoded. CheckUpdates(Code, Version) answers the newest
     version that FOLDER/versions.txt ("<code> <major>.<minor>" a line) holds for Code when it is
     newer than Version, else "". Every other method, the licence calls among them, gets a SOAP Fault.
-GET /<name>  the file FOLDER/<name>, case-sensitive as a real web server; when there is no such
-    file, <name>.zip is packed from the folder FOLDER/<name>.
+GET /<name>  the file FOLDER/<name>, case-insensitive as a Windows web server (FOLDER's names are
+    lower case); when there is no such file, <name>.zip is packed from the folder FOLDER/<name>.
 """
 import io
 import os
@@ -64,7 +64,7 @@ class Handler(BaseHTTPRequestHandler):
         self.answer(status, (ENVELOPE % body).encode('utf-8'), 'text/xml; charset=utf-8')
 
     def do_GET(self):
-        path = os.path.join(FOLDER, self.path.lstrip('/'))
+        path = os.path.join(FOLDER, self.path.lstrip('/').lower())
         if os.path.isfile(path):
             with open(path, 'rb') as file:
                 return self.answer(200, file.read(), 'application/octet-stream')

@@ -21,7 +21,7 @@ namespace TaldaVia
 
         public FrmMain() {
             InitializeComponent();
-            System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3;
+            System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             ServicePointManager.DefaultConnectionLimit = 10000;
         }
 
@@ -96,7 +96,7 @@ namespace TaldaVia
 				FileStream loFile;
 				var loDir = new DirectoryInfo(Path.GetDirectoryName(aDestinationFullPath));
 				if (!loDir.Exists) loDir.Create();
-				loFile = File.Open(aDestinationFullPath, FileMode.Append);
+				loFile = File.Open(aDestinationFullPath, FileMode.Create);
 				var lBuffer = new Byte[2048];
 				int lBytesRead;
 				try

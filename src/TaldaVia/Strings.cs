@@ -53,14 +53,14 @@ namespace TaldaVia
                 var lMessf = new FileInfo(string.Format(String.Format("{0}\\{1}", _workdir, "u_" +_filename)));
                 if (lMessf.Exists) {
                     _dmess.Clear();
-                    var lReader = lMessf.OpenText();
-                    string lTemp;
-                    while ((lTemp =lReader.ReadLine()) != null)
-                    {
-                        if (lTemp.Trim() != "" && lTemp.Trim().Substring(0,2) != "--")
-                            _dmess.Add(lTemp.Substring(0, lTemp.IndexOf("=")), lTemp.Substring(lTemp.IndexOf("=") + 1));
+                    using (var lReader = lMessf.OpenText()) {
+                        string lTemp;
+                        while ((lTemp =lReader.ReadLine()) != null)
+                        {
+                            if (lTemp.Trim() != "" && !lTemp.Trim().StartsWith("--") && lTemp.Contains("="))
+                                _dmess[lTemp.Substring(0, lTemp.IndexOf("="))] = lTemp.Substring(lTemp.IndexOf("=") + 1);
+                        }
                     }
-                    lReader.Close();
                 }
             } else throw new Exception("Language file not found!");
         }

@@ -121,6 +121,17 @@ namespace TaldaVia.Tests
         }
 
         [Fact]
+        public void DownloadsOfTheNameVariantsLeaveOneCopyOfTheArchive() {
+            var lArchive = Path.Combine(_dir, "DemoSoft.zip");
+            var lLink = string.Format("http://127.0.0.1:{0}/", _server.Port);
+            using (var lForm = new FrmMain()) {
+                lForm.Download(lArchive, lLink + "demosoft.zip");
+                lForm.Download(lArchive, lLink + "DEMOSOFT.ZIP");
+            }
+            using (var lClient = new WebClient()) Assert.Equal(lClient.DownloadData(lLink + "demosoft.zip"), File.ReadAllBytes(lArchive));
+        }
+
+        [Fact]
         public void CheckUpdatesAsyncRaisesCompletedWithTheServiceAnswer() {
             var lService = new DalnoNexWEBService { Url = ServiceUrl(_server.Port) };
             string lResult = null;
