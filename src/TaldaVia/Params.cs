@@ -121,7 +121,7 @@ namespace TaldaVia
         private readonly bool _checkEtalon;
         private readonly DataSet _dsParams;
         private readonly DataSet _dsEtalon;
-        private readonly XmlEncryptor _xmLenc;
+        private readonly XmlEncryptor _xmlEncryptor;
 
         public int CacheSize
         {
@@ -146,9 +146,8 @@ namespace TaldaVia
         {
             if (!_checkEtalon) return;
             //добавить недостающие атрибуты
-            foreach (DataRow lDsRow in _dsEtalon.Tables["Params"].Rows)
+            foreach (DataRow lRow in _dsEtalon.Tables["Params"].Rows)
             {
-                var lRow = lDsRow;
                 DataRow lRowParams = _dsParams.Tables["Params"].Rows.Find(lRow["Name"].ToString().ToLower());
                 if (lRowParams != null) continue;
                 DataRow lNewRow = _dsParams.Tables["Params"].NewRow();
@@ -158,11 +157,10 @@ namespace TaldaVia
             }
             _dsParams.AcceptChanges();
             //Удалить лишние атрибуты
-            foreach (DataRow lDsRow in _dsParams.Tables["Params"].Rows)
+            foreach (DataRow lRow in _dsParams.Tables["Params"].Rows)
             {
-                var lRow = lDsRow;
-                var foundRows = _dsEtalon.Tables["Params"].Rows.Find(lRow["Name"].ToString().ToLower());
-                if (foundRows != null)
+                var foundRow = _dsEtalon.Tables["Params"].Rows.Find(lRow["Name"].ToString().ToLower());
+                if (foundRow != null)
                     continue;
                 lRow.Delete();
             }
@@ -172,7 +170,7 @@ namespace TaldaVia
         public void Save()
         {
             if (_crypted)
-                _xmLenc.WriteEncryptedXml(_dsParams, _filename);
+                _xmlEncryptor.WriteEncryptedXml(_dsParams, _filename);
             else
                 _dsParams.WriteXml(_filename);
         }
@@ -217,8 +215,7 @@ namespace TaldaVia
         ///</summary>
         public int GetIntegerParam(string paramName)
         {
-            int i = Convert.ToInt32(GetParam(paramName));
-            return i;
+            return Convert.ToInt32(GetParam(paramName));
         }
 
         ///<summary>
@@ -226,8 +223,7 @@ namespace TaldaVia
         ///</summary>
         public bool GetBooleanParam(string paramName)
         {
-            bool i = Convert.ToBoolean(GetParam(paramName));
-            return i;
+            return Convert.ToBoolean(GetParam(paramName));
         }
 
         ///<summary>
@@ -235,8 +231,7 @@ namespace TaldaVia
         ///</summary>
         public Int64 GetInt64Param(string paramName)
         {
-            Int64 i = Convert.ToInt64(GetParam(paramName));
-            return i;
+            return Convert.ToInt64(GetParam(paramName));
         }
 
         ///<summary>
@@ -244,8 +239,7 @@ namespace TaldaVia
         ///</summary>
         public decimal GetDecimalParam(string paramName)
         {
-            decimal i = Convert.ToDecimal(GetParam(paramName));
-            return i;
+            return Convert.ToDecimal(GetParam(paramName));
         }
 
         ///<summary>
@@ -253,8 +247,7 @@ namespace TaldaVia
         ///</summary>
         public double GetDoubleParam(string paramName)
         {
-            double i = Convert.ToDouble(GetParam(paramName));
-            return i;
+            return Convert.ToDouble(GetParam(paramName));
         }
 
         ///<summary>
@@ -262,8 +255,7 @@ namespace TaldaVia
         ///</summary>
         public DateTime GetDateTimeParam(string paramName)
         {
-            DateTime i = Convert.ToDateTime(GetParam(paramName));
-            return i;
+            return Convert.ToDateTime(GetParam(paramName));
         }
 
         ///<summary>
@@ -359,7 +351,7 @@ namespace TaldaVia
             _etalonfilename = etalonfilename;
             _crypted = crypted;
             _checkEtalon = checkEtalon;
-            _xmLenc = new XmlEncryptor(_user, _password);
+            _xmlEncryptor = new XmlEncryptor(_user, _password);
             _dsParams = new DataSet();
             _dsEtalon = new DataSet();
             InitDataSet(ref _dsEtalon);
@@ -369,7 +361,7 @@ namespace TaldaVia
                 try
                 {
                     if (_crypted)
-                        _xmLenc.ReadEncryptedXml(_dsParams, _filename);
+                        _xmlEncryptor.ReadEncryptedXml(_dsParams, _filename);
                     else
                         _dsParams.ReadXml(_filename);
                 }
