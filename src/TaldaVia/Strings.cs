@@ -48,9 +48,9 @@ namespace TaldaVia
         private void ReloadStrings() {
             if (File.Exists(string.Format("{0}\\{1}", _workdir, _filename)))
             {
-                File.Copy(string.Format(String.Format("{0}\\{1}", _workdir, _filename)),
-                          string.Format(String.Format("{0}\\{1}", _workdir, "u_" +_filename)), true);
-                var lMessf = new FileInfo(string.Format(String.Format("{0}\\{1}", _workdir, "u_" +_filename)));
+                File.Copy(string.Format("{0}\\{1}", _workdir, _filename),
+                          string.Format("{0}\\{1}", _workdir, "u_" +_filename), true);
+                var lMessf = new FileInfo(string.Format("{0}\\{1}", _workdir, "u_" +_filename));
                 if (lMessf.Exists) {
                     _dmess.Clear();
                     using (var lReader = lMessf.OpenText()) {
@@ -81,7 +81,7 @@ namespace TaldaVia
             if (_dmess == null) return;
             _dmess.Clear();
             _dmess = null;
-            File.Delete(string.Format(String.Format("{0}\\{1}", _workdir, "u_" + _filename)));
+            File.Delete(string.Format("{0}\\{1}", _workdir, "u_" + _filename));
         }
 
         #endregion
